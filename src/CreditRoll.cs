@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+public class CreditRoll : MonoBehaviour {
+
+
+    // Use this for initialization
+    void Start () {
+    }
+
+    void OnMouseDown()
+    {
+        // Scenes load by name, so Credits must be listed in the build settings.
+        SceneManager.LoadScene("Credits");
+
+    }
+
+}
