@@ -73,9 +73,9 @@ namespace UnityEngine
             }
             if (click != null && click.activeSelf && objects.Contains(click))
             {
-                Send("OnMouseDown", new List<GameObject> { click });
+                Send("OnMouseDown", new List<GameObject> { click }, false);
             }
-            Send("Update", objects);
+            Send("Update", objects, true);
             foreach (Routine routine in routines.ToList())
             {
                 if (!routine.stopped && time >= routine.resumeAt)
@@ -83,7 +83,7 @@ namespace UnityEngine
                     Run(routine);
                 }
             }
-            Send("OnGUI", objects);
+            Send("OnGUI", objects, false);
             foreach (Object obj in doomed.ToList())
             {
                 Remove(obj);
@@ -124,13 +124,13 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Sends a message to the started behaviours of the active objects among these.
+        /// Sends a message to the behaviours of the active objects among these; Update waits for Start.
         /// </summary>
-        static void Send(string message, List<GameObject> among)
+        static void Send(string message, List<GameObject> among, bool startedOnly)
         {
             foreach (MonoBehaviour behaviour in Behaviours(among))
             {
-                if (behaviour.gameObject.activeSelf && behaviour.started)
+                if (behaviour.gameObject.activeSelf && (behaviour.started || !startedOnly))
                 {
                     behaviour.Send(message);
                 }
