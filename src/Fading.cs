@@ -10,10 +10,11 @@ public class Fading : MonoBehaviour
     /// </summary>
     private int drawDepth = -1000;
     /// <summary>
-    /// Starts below zero, but the first clamp raises it to 0, which is fully clear.
+    /// Starts below zero, but the first clamp raises it to 0, fully clear; from there it rises to
+    /// opaque at fadeSpeed per second.
     /// </summary>
     private float alpha = -1.0f;
-    private int fadeDir = -1;
+    private int fadeDir = 1;
 
     void OnGUI()
     {

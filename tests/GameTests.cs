@@ -48,6 +48,22 @@ public class GameTests
     }
 
     [Fact]
+    public void TheOverlayFadesFromClearToOpaqueAndBeginFadeTakesItBack()
+    {
+        Scenes.Start("Splash");
+        Scenes.Wait(1.5f);
+        Assert.Equal(0f, GUI.color.a);
+        Scenes.Wait(1f);
+        Assert.Equal(1f, GUI.color.a, 3);
+        Scenes.Start("Splash");
+        Scenes.Wait(2f);
+        Assert.Equal("Splash: Splash Fading fade 0.50", Scenes.Describe());
+        Player.Objects.Single(obj => obj.name == "Fading").GetComponent<Fading>().BeginFade(-1);
+        Scenes.Wait(0.5f);
+        Assert.Equal(0f, GUI.color.a, 3);
+    }
+
+    [Fact]
     public void BeginShowsThePostWhoseClickShowsTheChoicesOnce()
     {
         Scenes.Start("Intro");
