@@ -7,8 +7,7 @@ public class GoodAppear : MonoBehaviour
     void Start()
     {
         // Needs an object tagged GameController that has a Score component.
-        GameObject Score = GameObject.FindWithTag("GameController");
-        score = Score.GetComponent<Score>();
+        score = GameObject.FindWithTag("GameController").GetComponent<Score>();
         // Stays visible only while dayOne is still true, meaning there was no hurtful day-one
         // reply.
         if (score.dayOne == false)

@@ -6,8 +6,7 @@ public class GoodAppear2 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        GameObject Score = GameObject.FindWithTag("GameController");
-        score = Score.GetComponent<Score>();
+        score = GameObject.FindWithTag("GameController").GetComponent<Score>();
         // Stays visible only while dayTwo is true, since a hurtful reply on that day clears it.
         if (score.dayTwo == false)
         {

@@ -6,8 +6,7 @@ public class GoodAppear5 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        GameObject Score = GameObject.FindWithTag("GameController");
-        score = Score.GetComponent<Score>();
+        score = GameObject.FindWithTag("GameController").GetComponent<Score>();
         // Stays visible only while dayFour is true, since a hurtful reply on that day clears it.
         if (score.dayFour == false)
         {

@@ -27,10 +27,8 @@ public class SubmitV : MonoBehaviour
     {
         // Both lookups replace inspector values; objects tagged twoot1 and GameController must
         // exist.
-        GameObject Options = GameObject.FindWithTag("twoot1");
-        GameObject Score = GameObject.FindWithTag("GameController");
-        options = Options.GetComponent<Options>();
-        score = Score.GetComponent<Score>();
+        options = GameObject.FindWithTag("twoot1").GetComponent<Options>();
+        score = GameObject.FindWithTag("GameController").GetComponent<Score>();
         // Start runs only once, on first activation, so the choice is read a single time.
         if (options.Good == true)
         {

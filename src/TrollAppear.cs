@@ -6,8 +6,7 @@ public class TrollAppear : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        GameObject Score = GameObject.FindWithTag("GameController");
-        score = Score.GetComponent<Score>();
+        score = GameObject.FindWithTag("GameController").GetComponent<Score>();
         // Stays visible only after a hurtful day-one reply has cleared dayOne.
         if (score.dayOne == true)
         {

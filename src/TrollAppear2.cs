@@ -6,8 +6,7 @@ public class TrollAppear2 : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        GameObject Score = GameObject.FindWithTag("GameController");
-        score = Score.GetComponent<Score>();
+        score = GameObject.FindWithTag("GameController").GetComponent<Score>();
         // Stays visible only after a hurtful reply on that day has cleared dayTwo.
         if (score.dayTwo == true)
         {
