@@ -16,17 +16,14 @@ public class Splash : MonoBehaviour
         // Fading is a different object.
         Fading.SetActive(false);
     }
-    /// <summary>
-    /// The Time parameter hides UnityEngine.Time inside these methods.
-    /// </summary>
-    IEnumerator Fade(float Time)
+    IEnumerator Fade(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         Fading.SetActive(true);
     }
-    IEnumerator Load(float Time)
+    IEnumerator Load(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         SceneManager.LoadScene("Intro");
     }
 }

@@ -52,26 +52,26 @@ public class Submit : MonoBehaviour
 
     }
 
-    IEnumerator ReplyA(float Time)
+    IEnumerator ReplyA(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         BReply1.SetActive(true);
     }
-    IEnumerator ReplyB(float Time)
+    IEnumerator ReplyB(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         BReply2.SetActive(true);
     }
-    IEnumerator ReplyC(float Time)
+    IEnumerator ReplyC(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         BReply3.SetActive(true);
         // The fade starts with the last reply, 1.5 s before the scene changes.
         Fading.SetActive(true);
     }
-    IEnumerator End(float Time)
+    IEnumerator End(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         // LoadScene completes later, so the lines below still run and the score change carries
         // into the next scene.
         SceneManager.LoadScene("2DB");
@@ -82,25 +82,25 @@ public class Submit : MonoBehaviour
         score.dayOne = false;
     }
 
-    IEnumerator ReplyD(float Time)
+    IEnumerator ReplyD(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         GReply1.SetActive(true);
     }
-    IEnumerator ReplyE(float Time)
+    IEnumerator ReplyE(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         GReply2.SetActive(true);
     }
-    IEnumerator ReplyF(float Time)
+    IEnumerator ReplyF(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         GReply3.SetActive(true);
         Fading.SetActive(true);
     }
-    IEnumerator GoodBye(float Time)
+    IEnumerator GoodBye(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         // On day one the next scene depends only on the choice, not on the score.
         SceneManager.LoadScene("2DG");
         gameObject.SetActive(false);

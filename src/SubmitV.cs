@@ -54,26 +54,26 @@ public class SubmitV : MonoBehaviour
 
     }
 
-    IEnumerator ReplyA(float Time)
+    IEnumerator ReplyA(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         BReply1.SetActive(true);
     }
-    IEnumerator ReplyB(float Time)
+    IEnumerator ReplyB(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         BReply2.SetActive(true);
     }
-    IEnumerator ReplyC(float Time)
+    IEnumerator ReplyC(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         BReply3.SetActive(true);
         // The fade begins together with the final reply.
         Fading.SetActive(true);
     }
-    IEnumerator End(float Time)
+    IEnumerator End(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         // If each of the five days added one ±1 step, the total is odd and never 0. Example: three
         // kind and two hurtful replies give +1, which shows Good.
         score.score -= 1;
@@ -92,25 +92,25 @@ public class SubmitV : MonoBehaviour
         score.dayFive = false;
     }
 
-    IEnumerator ReplyD(float Time)
+    IEnumerator ReplyD(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         GReply1.SetActive(true);
     }
-    IEnumerator ReplyE(float Time)
+    IEnumerator ReplyE(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         GReply2.SetActive(true);
     }
-    IEnumerator ReplyF(float Time)
+    IEnumerator ReplyF(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         GReply3.SetActive(true);
         Fading.SetActive(true);
     }
-    IEnumerator GoodBye(float Time)
+    IEnumerator GoodBye(float delay)
     {
-        yield return new WaitForSeconds(Time);
+        yield return new WaitForSeconds(delay);
         score.score += 1;
         // This is still checked because a kind reply on the last day can leave the total negative,
         // for example -2 + 1 = -1.
