@@ -2,18 +2,18 @@ using UnityEngine;
 
 public class Destry : MonoBehaviour
 {
-    private GameObject reset;
+    private GameObject theme;
     // Use this for initialization
     void Start()
     {
         // Looked up once, so a theme-tagged object must be active when this starts.
-        reset = GameObject.FindWithTag("theme");
+        theme = GameObject.FindWithTag("theme");
     }
 
     void OnMouseDown()
     {
 
-        Destroy(reset);
+        Destroy(theme);
     }
 
 }
